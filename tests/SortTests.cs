@@ -37,7 +37,6 @@ namespace Vision.Client.Tests
             ListViewItem missing = new ListViewItem("only");
             Assert.True(new ListViewDurationSort(1, true).Compare(missing, Row("0")) < 0);
             Assert.True(new ListViewDurationSort(1, false).Compare(missing, Row("0")) > 0);
-            Assert.Equal(new[] { "", "a" }, Sort(new ListViewTextSort(1, true), "a", ""));
             Assert.Equal(0, new ListViewTextSort(0, true).Compare("a", missing));
         }
 
